@@ -4,7 +4,8 @@ using System.ServiceModel;
 using System.Drawing;
 
 using Gardenor.Device;
-using Gardenor.Device.Client;
+using Gardenor.Otd;
+using Gardenor.Otd.Client.SerializableData;
 
 namespace Gardenor.Service.Common
 {
@@ -93,7 +94,7 @@ namespace Gardenor.Service.Common
 
 
         [OperationContract]
-        void SaveProduct(DeviceData dp);
+        void SaveProduct(ProductData dp);
 
 
         /// <summary>

@@ -4,7 +4,8 @@ using System.Drawing;
 using System.ServiceModel;
 
 using Gardenor.Device;
-using Gardenor.Device.Client;
+using Gardenor.Otd;
+using Gardenor.Otd.Client.SerializableData;
 
 namespace Gardenor.Service.Common
 {
@@ -156,7 +157,7 @@ namespace Gardenor.Service.Common
             Channel.GetFcbData(bsns, ca, out fcbDataCollection);
         }
 
-        public void SaveProduct(DeviceData dp)
+        public void SaveProduct(ProductData dp)
         {
             Channel.SaveProduct(dp);
         }

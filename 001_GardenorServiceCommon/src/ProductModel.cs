@@ -1,7 +1,8 @@
 using System;
 
 using Gardenor.Device;
-using Gardenor.Device.Client;
+using Gardenor.Otd;
+using Gardenor.Otd.Client.SerializableData;
 
 namespace Gardenor.Service.Common
 {

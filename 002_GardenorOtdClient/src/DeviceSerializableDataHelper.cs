@@ -1,4 +1,5 @@
 using Gardenor.Otd.Client.SerializableData;
+using Gardenor.Device;
 using System;
 using System.Collections.Generic;
 

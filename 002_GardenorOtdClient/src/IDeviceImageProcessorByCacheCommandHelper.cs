@@ -1,3 +1,4 @@
+using Gardenor.Device;
 using System;
 
 namespace Gardenor.Otd.Client

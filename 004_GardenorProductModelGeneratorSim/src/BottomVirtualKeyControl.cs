@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using ProductModelGeneratorSimplified.Element;
 
 namespace Gardenor.ProductModelGeneratorSimplified
 {

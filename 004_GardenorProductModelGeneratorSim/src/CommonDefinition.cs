@@ -82,6 +82,9 @@ namespace Gardenor.ProductModelGeneratorSimplified
         TopRight = 1,
         BottomRight = 2,
         BottomLeft = 3,
+
+        /// <summary>無効・配置なし</summary>
+        Invalid,
     }
 
     /// <summary>Line および Sensor Model の余白</summary>

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Gardenor.Hardware;
 
 namespace Gardenor.ProductModelGeneratorSimplified {
     public partial class RightVirtualKeyControl : VirtualKeyGroupControl {

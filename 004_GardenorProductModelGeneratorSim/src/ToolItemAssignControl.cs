@@ -20,7 +20,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
             }
         }
 
-        public ToolItemParam Value
+        public VirtualKeyParameter Value
         {
             get
             {

@@ -29,10 +29,10 @@ namespace Gardenor.ProductModelGeneratorSimplified
             InitializeComponent();
             this.value = new LocalValueType();
             this.kac = null;
-            // The length of the key row comes from the MarshalAs SizeConst on ToolItemParam.Keys,
+            // The length of the key row comes from the MarshalAs SizeConst on VirtualKeyParameter.Keys,
             // so the row always matches the fixed interop size of that array. If the attribute is
             // absent, kac stays null and the form shows no key controls.
-            System.Object[] mas = typeof(ToolItemParam).GetField("Keys").GetCustomAttributes(typeof(System.Runtime.InteropServices.MarshalAsAttribute), false);
+            System.Object[] mas = typeof(VirtualKeyParameter).GetField("Keys").GetCustomAttributes(typeof(System.Runtime.InteropServices.MarshalAsAttribute), false);
             if ((null != mas) && (1 == mas.Length) && (null != mas[0]))
             {
                 this.kac = new KeyAssignControl[((System.Runtime.InteropServices.MarshalAsAttribute)mas[0]).SizeConst];
@@ -52,11 +52,11 @@ namespace Gardenor.ProductModelGeneratorSimplified
             }
         }
 
-        public ToolItemParam Value
+        public VirtualKeyParameter Value
         {
             get
             {
-                ToolItemParam result = ToolItemParam.Default;
+                VirtualKeyParameter result = VirtualKeyParameter.Default;
                 // The bool is stored as a byte, 1 for enabled and 0 otherwise.
                 result.IsEnable = (byte)(value.isValid ? 1 : 0);
                 // Decimal to float keeps about seven significant digits. That is enough for two

@@ -1,5 +1,4 @@
 using System;
-using Gardenor.Hardware;
 
 namespace Gardenor.ProductModelGeneratorSimplified {
     /// <summary>

@@ -1,3 +1,5 @@
+using Gardenor.Device;
+
 using System.Xml.Serialization;
 
 namespace Gardenor.Otd.Client.SerializableData

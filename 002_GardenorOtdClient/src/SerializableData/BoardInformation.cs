@@ -1,3 +1,5 @@
+using Gardenor.Device;
+
 namespace Gardenor.Otd.Client.SerializableData
 {
    /// <summary>
@@ -6,7 +8,7 @@ namespace Gardenor.Otd.Client.SerializableData
    /// </summary>
    public sealed class BoardInformation
     {
-        public Gardenor.Otd.Client.DeviceID DeviceID { get; set; }
+        public Gardenor.Device.DeviceID DeviceID { get; set; }
         public BoardData BoardData { get; set; }
         public BoardSN GetBoardSN()
         {

@@ -1,3 +1,4 @@
+using Gardenor.Device;
 using Gardenor.Otd.Client;
 using System;
 using System.Xml.Serialization;
@@ -10,7 +11,7 @@ namespace Gardenor.Otd.Client.SerializableData
     /// </summary>
     public class FcbData : BoardData
     {
-        public FcbParameters Parameter { get; set; }
+        public FcbParam Parameter { get; set; }
         public Byte[] Setting { get; set; }
         public override BoardSN GetBoardSN()
         {

@@ -1,6 +1,7 @@
 namespace Gardenor.Device
 {
     using Gardenor.Common.Helpers;
+    using Gardenor.Otd;
     using System;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
