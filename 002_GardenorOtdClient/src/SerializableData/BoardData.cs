@@ -1,5 +1,5 @@
 using Gardenor.Device;
-
+using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
 namespace Gardenor.Otd.Client.SerializableData
@@ -10,6 +10,8 @@ namespace Gardenor.Otd.Client.SerializableData
     /// </summary>
     [XmlInclude(typeof(CcbData))]
     [XmlInclude(typeof(FcbData))]
+    [KnownType(typeof(CcbData))]
+    [KnownType(typeof(FcbData))]
     public abstract class BoardData
     {
         public abstract BoardSN GetBoardSN();
