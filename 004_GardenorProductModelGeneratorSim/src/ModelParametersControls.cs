@@ -310,9 +310,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
             // enum's zero value.
             for (int i = 1; i < productParam.FcbPosition.Length; ++i)
             {
-                // A negative difference can make the sum negative, and C# % then gives a negative
-                // result, which is not one of the four corners.
-                fcbPosititon[i] = (FcbPosition)(((int)productParam.FcbPosition[i] + difInIndex) % 4);
+                fcbPosititon[i] = (FcbPosition)(((int)productParam.FcbPosition[i] + difInIndex + 4) % 4);
             }
         }
 
