@@ -86,8 +86,7 @@ namespace Gardenor.Tests
                 Assert.Equal("FCB-NEW5", read.GetBoardSN().ToString());
                 Assert.Equal(setting, ((FcbData)read).Setting);
 
-                var ccb = new CcbData { Parameter = CcbParam.Default, Setting = setting };
-                ccb.Parameter = new CcbParam { BoardSN = new BoardSN { Text = "CCB-NEW" } };
+                var ccb = new CcbData { Parameter = new CcbParam { BoardSN = new BoardSN { Text = "CCB-NEW" } }, Setting = setting };
                 helper.SetBoardData(ccb, DeviceID.Ccb, null);
                 helper.GetBoardData(out read, DeviceID.Ccb, null);
                 Assert.Equal("CCB-NEW", read.GetBoardSN().ToString());
