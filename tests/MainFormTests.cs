@@ -196,6 +196,36 @@ namespace Gardenor.Tests
         }
 
         [Fact]
+        public void ATypedKeyCountIsCommittedOnLeavingTheField()
+        {
+            using (var form = OpenMainForm())
+            {
+                var mp = Choose(form, "Q4");
+                Areas(mp, 1000, 700, 940, 600, 20);
+                var toolbar = Toolbar(mp);
+                GroupBox(toolbar, "LeftRight").Checked = true;
+                var group = Groups(toolbar)[0];
+                KeyGroup(group, 0, 40, 40, 10, 60);
+                var count = Get<NumericUpDown>(group, "VKCountEasyEditNumericUpDown");
+                Action<string> type = text =>
+                {
+                    count.Focus();
+                    count.Controls.OfType<TextBox>().Single().Text = text;
+                    Get<NumericUpDown>(group, "VKSpaceEasyEditNumericUpDown").Focus();
+                    Application.DoEvents();
+                };
+
+                type("5");
+                Assert.Equal(5m, count.Value);
+                VirtualKeyParameterCollection vk = mp.VirtualKeyParameterCollection;
+                Assert.Equal(new[] { 5, 5 }, vk.Items.Take(vk.ItemCount).Select(i => (int)i.KeyCount));
+                type("ab");
+                Assert.Equal(5m, count.Value);
+                Assert.Equal("5", count.Text);
+            }
+        }
+
+        [Fact]
         public void ReflectorOffsetIsEditableOnlyWhileTicked()
         {
             using (var form = OpenMainForm())

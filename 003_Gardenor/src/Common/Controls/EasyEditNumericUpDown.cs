@@ -13,5 +13,13 @@ namespace Gardenor.Common.Controls
             base.OnEnter(e);
             Select(0, Text.Length);
         }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            // Mono does not always commit typed text on leaving a field without decimal places; Windows does.
+            UserEdit = true;
+            ValidateEditText();
+            base.OnLeave(e);
+        }
     }
 }
