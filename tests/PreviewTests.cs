@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Gardenor.Common.Helpers;
 using Gardenor.Otd;
@@ -35,11 +34,6 @@ namespace Gardenor.Tests
             return preview.Controls.OfType<VirtualKeyButton>().ToArray();
         }
 
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
-
         [Fact]
         public void PreviewScalesTheScreenAndPlacesEveryKey()
         {
@@ -63,9 +57,9 @@ namespace Gardenor.Tests
 
                 // Hovering a key with keys assigned shows them; leaving it puts the size back.
                 keys[2].keyEvent = InvokedKeys.GetKeyEvent(new[] { "ALT", "F4" });
-                Raise(keys[2], "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
+                Call(keys[2], "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
                 Assert.Equal("ALT F4", preview.ActiveAreaLabelText);
-                Raise(keys[2], "OnMouseLeave", EventArgs.Empty);
+                Call(keys[2], "OnMouseLeave", EventArgs.Empty);
                 Assert.StartsWith("41 inches", preview.ActiveAreaLabelText);
             }
         }
