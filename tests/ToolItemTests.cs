@@ -59,6 +59,8 @@ namespace Gardenor.Tests
                     Assert.Equal(System.Drawing.SystemColors.Control, button.BackColor);
                     control.Value = v;
                     Assert.Equal(System.Drawing.Color.Yellow, button.BackColor);
+                    // A fresh control's form keeps every key it is given.
+                    Assert.Equal(v.Keys.Take(v.KeyCount), control.Value.Keys.Take(control.Value.KeyCount));
                 }
             }
         }
@@ -140,9 +142,9 @@ namespace Gardenor.Tests
                     Call(form, "ToolItemSettingForm_Shown", form, EventArgs.Empty);
                     Assert.Equal(7m, Get<NumericUpDown>(form, "positionXEasyEditNumericUpDown").Value);
                     Assert.False(Get<CheckBox>(form, "validationCheckBox").Checked);
-                    // The key count is clamped to the form's two committed slots.
-                    Assert.Equal(new byte[] { 0x82, 0x84, 0 }, keys.Take(3).Select(k => k.Value));
-                    Assert.Equal(2, form.Value.KeyCount);
+                    // Every incoming key shows, past the two slots that OK committed.
+                    Assert.Equal(new byte[] { 0x82, 0x84, 0, 0, 0, 0x86 }, keys.Take(6).Select(k => k.Value));
+                    Assert.Equal(16, form.Value.KeyCount);
 
                     v.KeyCount = 1;
                     form.Value = v;

@@ -94,6 +94,8 @@ namespace Gardenor.ProductModelGeneratorSimplified
                 this.value.sizeHeight = (decimal)value.Size.Height;
                 this.value.offsetX = (decimal)value.OffsetX;
                 this.value.offsetY = (decimal)value.OffsetY;
+                // The form's key array takes the incoming count, so no incoming key is dropped.
+                this.value.keys = new byte[null != value.Keys ? Math.Min(value.KeyCount, value.Keys.Length) : 0];
                 if (null != this.value.keys)
                 {
                     // Clearing first leaves every slot past the copied count at zero.
