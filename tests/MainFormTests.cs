@@ -31,6 +31,13 @@ namespace Gardenor.Tests
                 Assert.Equal(new[] { "Top left", "Top right" }, corners.Select(r => r.Text));
                 Assert.True(corners[0].Checked);
                 Assert.Equal(8.5m, Get<NumericUpDown>(d2, "reflectorOffsetEasyEditNumericUpDown").Value);
+
+                // A copy of a product type keeps its model type name and camera corners.
+                var param = Get<ProductParameterModel>(d2, "productParam");
+                param.ToolBars = Enumerable.Range(0, 16).Select(i => new ToolbarModel()).ToArray();
+                var copy = (ProductParameterModel)param.Clone();
+                Assert.Equal("GT", copy.ModelTypeName);
+                Assert.Equal(new[] { FcbPosition.TopLeft, FcbPosition.TopRight }, copy.FcbPosition);
             }
         }
 

@@ -49,11 +49,13 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 
         private ProductParameterModel( ProductParameterModel source ) {
             this.TypeName = source.TypeName;
+            this.ModelTypeName = source.ModelTypeName;
             this.CameraCount = source.CameraCount;
             this.Fps = source.Fps;
-            // Only the array reference is copied, so the clone and the source share the same
-            // CcbPosition elements.
+            // Only the array references are copied, so the clone and the source share the same
+            // CcbPosition and FcbPosition elements.
             this.CcbPosition = source.CcbPosition;
+            this.FcbPosition = source.FcbPosition;
             this.width = source.width;
             this.height = source.height;
             this.LeftBorder = source.LeftBorder;
