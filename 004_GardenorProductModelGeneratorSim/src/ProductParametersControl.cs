@@ -179,6 +179,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
                 // there are not kept.
                 PreviewControl previewControl = new PreviewControl(this.ScreenParam, this.VirtualKeyParameterCollection, this.KeyboardInvoker, false);
                 previewControl.ShowDialog();
+                previewControl.Dispose();
             }
             catch (Exception ex)
             {
@@ -210,6 +211,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
                     // Mark settings.
                     SetKeyboardInvokerSetting(true);
                 }
+                previewControl.Dispose();
             }
             catch (Exception ex)
             {

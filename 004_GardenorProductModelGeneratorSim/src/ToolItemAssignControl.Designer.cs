@@ -13,6 +13,11 @@ namespace Gardenor.ProductModelGeneratorSimplified
             {
                 components.Dispose();
             }
+            // The settings dialog is owned by this control alone.
+            if (disposing)
+            {
+                form.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -114,6 +114,8 @@ namespace Gardenor.ProductModelGeneratorSimplified
                 // shown.
                 vkGroup.openAreaWidth = openAreaWidth;
                 checkBoxGroup.Add(i.Key, checkBox);
+                // An unchecked key group sits in no panel, so it is disposed with this control.
+                this.Disposed += delegate { vkGroup.Dispose(); };
                 checkBox.CheckedChanged += delegate (object sender, EventArgs e)
                 {
                     if (checkBox.Checked)

@@ -307,6 +307,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
                 pc.KeyboardInvokerInternal = vks.KeyboardInvoker;
                 pc.ResetButtonKeyEvent(pc.KeyboardInvokerInternal);
             }
+            vks.Dispose();
         }
 
         /// <summary>
