@@ -122,8 +122,8 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 
 			this.ResumeLayout();
 
-			// This runs after all drawing, so it changes only the caller's screen parameter object
-			// and does not affect the preview already laid out.
+			// ScreenParameter is a struct passed by value, so this changes only this method's copy:
+			// neither the caller's parameters nor the preview's stored copy.
 			screenParam.ValidArea.MaxX = 128;
 			screenParam.ValidArea.MaxY = 128;
 
@@ -167,7 +167,7 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 
 			// Computes the diagonal in millimetres, converts it to inches, and rounds half up when
 			// cast to int. For example, 200 by 150 gives a 250 mm diagonal, 9.84 + 0.5, which
-			// becomes 9.
+			// becomes 10.
 			inchSizes =
 				Math.Sqrt((double) (width * width + height * height)) / 25.4f + 0.5f;
 
