@@ -317,9 +317,9 @@ namespace Gardenor.Device
     {
         public byte ReportID;
         /// <summary>
-        /// Must match TOUCH_POINT_COUNT_IN_REPORT; the struct is 1 + 20 + 2 + 1 = 24 bytes.
+        /// Two points, as in ReportTouchData; the struct is 1 + 20 + 2 + 1 = 24 bytes.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = ReportTouchData.TOUCH_POINT_COUNT_IN_REPORT)]
         public TouchPoint[] TouchPoints;
         /// <summary>
         /// Two bytes here against one byte in ReportTouchData.ScanTime, so the two layouts differ

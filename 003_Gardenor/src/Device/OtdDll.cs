@@ -241,27 +241,27 @@ namespace Gardenor.Device
             {
                 // Payloads longer than 255 bytes are cut to 255 because the native length
                 // parameter is a byte. A null payload sends a null pointer with length 0.
-                byte dataOutLenght = 0;
+                byte dataOutLength = 0;
                 if (data != null)
                 {
                     if (data.Length > byte.MaxValue)
                     {
-                        dataOutLenght = byte.MaxValue;
+                        dataOutLength = byte.MaxValue;
                     }
                     else
                     {
-                        dataOutLenght = (byte)data.Length;
+                        dataOutLength = (byte)data.Length;
                     }
 
-                    dataOut = Marshal.AllocHGlobal(dataOutLenght);
-                    Marshal.Copy(data, 0, dataOut, dataOutLenght);
+                    dataOut = Marshal.AllocHGlobal(dataOutLength);
+                    Marshal.Copy(data, 0, dataOut, dataOutLength);
                 }
 
                 // The reply buffer always holds 255 bytes, and the native call shrinks
                 // dataInLength to the number of bytes it actually returned.
                 byte dataInLength = byte.MaxValue;
                 dataIn = Marshal.AllocHGlobal(dataInLength);
-                if (OtdDllLoader.OtdGetTest(handle, (byte)devId, dataOut, dataOutLenght, dataIn, ref dataInLength) != 0)
+                if (OtdDllLoader.OtdGetTest(handle, (byte)devId, dataOut, dataOutLength, dataIn, ref dataInLength) != 0)
                 {
                     return false;
                 }
@@ -271,12 +271,12 @@ namespace Gardenor.Device
 
                 // With a null payload the echo must also be empty; any returned bytes make this
                 // fail.
-                if (dataInLength != dataOutLenght)
+                if (dataInLength != dataOutLength)
                 {
                     return false;
                 }
 
-                for (int i = 0; i < dataOutLenght; i++)
+                for (int i = 0; i < dataOutLength; i++)
                 {
                     if (data[i] != buffer[i])
                     {
@@ -309,23 +309,23 @@ namespace Gardenor.Device
             var dataOut = IntPtr.Zero;
             try
             {
-                byte dataOutLenght = 0;
+                byte dataOutLength = 0;
                 if (data != null)
                 {
                     if (data.Length > byte.MaxValue)
                     {
-                        dataOutLenght = byte.MaxValue;
+                        dataOutLength = byte.MaxValue;
                     }
                     else
                     {
-                        dataOutLenght = (byte)data.Length;
+                        dataOutLength = (byte)data.Length;
                     }
 
-                    dataOut = Marshal.AllocHGlobal(dataOutLenght);
-                    Marshal.Copy(data, 0, dataOut, dataOutLenght);
+                    dataOut = Marshal.AllocHGlobal(dataOutLength);
+                    Marshal.Copy(data, 0, dataOut, dataOutLength);
                 }
 
-                return OtdDllLoader.OtdSetTest(handle, (byte)devId, dataOut, dataOutLenght) == 0;
+                return OtdDllLoader.OtdSetTest(handle, (byte)devId, dataOut, dataOutLength) == 0;
             }
             finally
             {
@@ -1434,7 +1434,7 @@ namespace Gardenor.Device
             byte algCmdId,
             out AlgInfoExpried info)
         {
-            if (OtdDllLoader.ODT_Expired_GetAlgorithmCommandInfo((IntPtr)handle, (byte)devId, algCmdId, out info) != 0)
+            if (OtdDllLoader.ODT_Expired_GetAlgorithmCommandInfo(handle, (byte)devId, algCmdId, out info) != 0)
             {
                 throw new OtdProtocolException("ODT_Expired_GetAlgorithmCommandInfo Error.");
             }
@@ -1449,7 +1449,7 @@ namespace Gardenor.Device
         {
             using (var helper = PtrHelper.Create(dataLength))
             {
-                if (OtdDllLoader.ODT_Expired_GetAlgorithmBufferFromCache((IntPtr)handle, (byte)devId, blockIndex, helper.Ptr, helper.BufferLength) != 0)
+                if (OtdDllLoader.ODT_Expired_GetAlgorithmBufferFromCache(handle, (byte)devId, blockIndex, helper.Ptr, helper.BufferLength) != 0)
                 {
                     throw new OtdProtocolException("ODT_Expired_GetAlgorithmBufferFromCache Error.");
                 }
@@ -1466,7 +1466,7 @@ namespace Gardenor.Device
         {
             using (var helper = PtrHelper.Create(buffer))
             {
-                if (OtdDllLoader.ODT_Expired_SetAlgorithmBufferToCache((IntPtr)handle, (byte)devId, blockIndex, helper.Ptr, helper.BufferLength) != 0)
+                if (OtdDllLoader.ODT_Expired_SetAlgorithmBufferToCache(handle, (byte)devId, blockIndex, helper.Ptr, helper.BufferLength) != 0)
                 {
                     throw new OtdProtocolException("ODT_Expired_SetAlgorithmBufferToCache Error.");
                 }
@@ -1488,7 +1488,7 @@ namespace Gardenor.Device
                 // The capacity goes in and the length written comes back through bLength. That
                 // value is not passed to GetBuffer.
                 byte bLength = helper.BufferLength;
-                if (OtdDllLoader.ODT_Expired_GetExeAlgorithmBufferByCache((IntPtr)handle, (byte)devId, algCmdId, helper.Ptr, ref bLength) != 0)
+                if (OtdDllLoader.ODT_Expired_GetExeAlgorithmBufferByCache(handle, (byte)devId, algCmdId, helper.Ptr, ref bLength) != 0)
                 {
                     throw new OtdProtocolException("ODT_Expired_GetExeAlgorithmBufferByCache Error.");
                 }
@@ -2087,7 +2087,7 @@ namespace Gardenor.Device
                                         IntPtr handle,
                                         byte devId,
                                         IntPtr dataOut,
-                                        byte dataOutLenght,
+                                        byte dataOutLength,
                                         IntPtr dataIn,
                                         ref byte dataInLength);
 

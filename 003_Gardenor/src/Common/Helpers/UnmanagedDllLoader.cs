@@ -75,7 +75,7 @@ namespace Gardenor.Common.Helpers
 			}
 		}
 
-		private static void AssignFromDll(Type t, string callingLocatin, string dllName)
+		private static void AssignFromDll(Type t, string callingLocation, string dllName)
 		{
 			List<FieldInfo> loadedFields = new List<FieldInfo>();
 
@@ -84,7 +84,7 @@ namespace Gardenor.Common.Helpers
 			IntPtr library = LoadLibrary(dllName);
 			if (library == IntPtr.Zero)
 			{
-				library = LoadLibrary(Path.Combine(Path.GetDirectoryName(callingLocatin), dllName));
+				library = LoadLibrary(Path.Combine(Path.GetDirectoryName(callingLocation), dllName));
 			}
 
 			if (library == IntPtr.Zero)
@@ -101,25 +101,25 @@ namespace Gardenor.Common.Helpers
 					// flags returns public fields only.
 					if (field.IsStatic && typeof(Delegate).IsAssignableFrom(field.FieldType))
 					{
-						object[] attr1 = field.GetCustomAttributes(typeof(UnmanagedDllAttribute), true);
+						object[] dllAttributes = field.GetCustomAttributes(typeof(UnmanagedDllAttribute), true);
 						// Fields without exactly one UnmanagedDll attribute are left alone.
-						if (attr1 != null && attr1.Length == 1)
+						if (dllAttributes != null && dllAttributes.Length == 1)
 						{
-							UnmanagedDllAttribute da = (UnmanagedDllAttribute)attr1[0];
+							UnmanagedDllAttribute dllAttribute = (UnmanagedDllAttribute)dllAttributes[0];
 
-							string entryPoint = da.EntryPoint;
+							string entryPoint = dllAttribute.EntryPoint;
 							if (String.IsNullOrEmpty(entryPoint))
 							{
 								entryPoint = field.Name;
 							}
 
-							object[] attr2 = field.FieldType.GetCustomAttributes(typeof(UnmanagedFunctionPointerAttribute), true);
+							object[] pointerAttributes = field.FieldType.GetCustomAttributes(typeof(UnmanagedFunctionPointerAttribute), true);
 							// A delegate type carrying more than one function-pointer attribute is
 							// skipped rather than guessed at.
-							if (attr2 == null || attr2.Length <= 1)
+							if (pointerAttributes == null || pointerAttributes.Length <= 1)
 							{
-								UnmanagedFunctionPointerAttribute fpattr =
-									attr2 == null || attr2.Length == 0 ? null : (UnmanagedFunctionPointerAttribute)attr2[0];
+								UnmanagedFunctionPointerAttribute pointerAttribute =
+									pointerAttributes == null || pointerAttributes.Length == 0 ? null : (UnmanagedFunctionPointerAttribute)pointerAttributes[0];
 
 								// Fields that already hold a delegate are never rebound, so
 								// calling Assign again keeps earlier bindings.
@@ -134,7 +134,7 @@ namespace Gardenor.Common.Helpers
 										// size.
 										CharSet charset = CharSet.Auto;
 
-										if (fpattr == null || fpattr.CharSet == CharSet.Auto)
+										if (pointerAttribute == null || pointerAttribute.CharSet == CharSet.Auto)
 										{
 											int sysSize = Marshal.SystemDefaultCharSize;
 											if (sysSize == 1)
@@ -148,7 +148,7 @@ namespace Gardenor.Common.Helpers
 										}
 										else
 										{
-											charset = fpattr.CharSet;
+											charset = pointerAttribute.CharSet;
 										}
 
 										switch (charset)
