@@ -25,7 +25,6 @@ namespace Gardenor.Otd.Client
         {
             this.dm = dm;
             CommandTable = new Dictionary<DeviceUsageType, KeyValuePair<SetBoardDataHandler, GetBoardDataHandler>>();
-            CommandTable = new Dictionary<DeviceUsageType, KeyValuePair<SetBoardDataHandler, GetBoardDataHandler>>();
             CommandTable.Add(DeviceUsageType.CENTRAL_CONTROL_BOARD, new KeyValuePair<SetBoardDataHandler, GetBoardDataHandler>(SetCcbData, GetCcbData));
             CommandTable.Add(DeviceUsageType.FIRST_IMAGE_PROCESSING_BOARD, new KeyValuePair<SetBoardDataHandler, GetBoardDataHandler>(SetFcbData, GetFcbData));
             CommandTable.Add(DeviceUsageType.PEN_CONTROL_BOARD, new KeyValuePair<SetBoardDataHandler, GetBoardDataHandler>(SetPenData, GetPenData));
@@ -34,13 +33,13 @@ namespace Gardenor.Otd.Client
         public void GetBoardData(out BoardData boardData, DeviceID deviceId, ProgressHandler progress)
         {
             // GetDeviceUsageType must return a type present in the table.
-            var h = CommandTable[ DeviceIDHelper.GetDeviceUsageType( deviceId) ].Value;
-            if (h == null){ 
+            var handler = CommandTable[ DeviceIDHelper.GetDeviceUsageType( deviceId) ].Value;
+            if (handler == null){ 
                 throw new ArgumentOutOfRangeException();
             }
             // The wrapper lets a caller pass a null progress handler, because the board handlers
             // invoke progress without checking it.
-            h( out boardData, deviceId, (int value, int max) =>
+            handler( out boardData, deviceId, (int value, int max) =>
             {
                 if (progress != null)
                 {
@@ -50,12 +49,12 @@ namespace Gardenor.Otd.Client
         }
         public void SetBoardData(BoardData boardData, DeviceID deviceId, ProgressHandler progress)
         {
-            var h= CommandTable[ DeviceIDHelper.GetDeviceUsageType(deviceId) ].Key;
-            if ( h  == null)
+            var handler= CommandTable[ DeviceIDHelper.GetDeviceUsageType(deviceId) ].Key;
+            if ( handler  == null)
             {
                 throw new ArgumentOutOfRangeException();
             }
-            h( boardData , deviceId,(int value, int max) =>
+            handler( boardData , deviceId,(int value, int max) =>
             {
                 if (progress != null)
                 {
@@ -74,7 +73,6 @@ namespace Gardenor.Otd.Client
             int currentProgress = 0;
 
             data.ChipInformation = dm.GetChipInformation(deviceId);
-            currentProgress += 0;
 
             data.Parameter = dm.GetCcbParameters();
             currentProgress += 32;
@@ -127,7 +125,6 @@ namespace Gardenor.Otd.Client
             int currentProgress = 0;
 
             data.ChipInformation = dm.GetChipInformation(deviceId);
-            currentProgress += 0;
 
             data.Parameter = dm.GetFcbParameters(deviceId);
             currentProgress += 32;
