@@ -52,21 +52,20 @@ namespace Algorithm
 
             List<float> lineLeft = new List<float>();
 
-            // Loop variable r walks columns, not rows.
-            for (Int32 r = 0; r < img.GetLength(1); r++)
+            for (Int32 c = 0; c < img.GetLength(1); c++)
             {
                 // Above 48 starts a stripe; exactly 48 neither starts nor ends one.
-                if ((img[srcRow, r] > 48) && (leftPos == -1))
+                if ((img[srcRow, c] > 48) && (leftPos == -1))
                 {
-                    leftPos = r;
+                    leftPos = c;
                 }
 
                 // Midpoint of start and first dark column: start 10, end 14 gives 12.0. A stripe
                 // still open at the row end is dropped.
-                if ((img[srcRow, r] < 48) && (leftPos != -1))
+                if ((img[srcRow, c] < 48) && (leftPos != -1))
                 {
                     // 亚像素精度
-                    lineLeft.Add((leftPos + r) * 0.5f);
+                    lineLeft.Add((leftPos + c) * 0.5f);
                     leftPos = -1;
                 }
             }
@@ -220,14 +219,14 @@ namespace Algorithm
                 sum += f[i];
             }
 
-            Double tmp2 = 0.0;
+            Double weightedSum = 0.0;
             for (Int32 i = 0; i < f.Length; i++)
             {
-                tmp2 += f[i] * i;
+                weightedSum += f[i] * i;
             }
 
             // Power-weighted mean frequency index; all-zero data gives 0/0, which is NaN.
-            return tmp2 / sum;
+            return weightedSum / sum;
         }
     }
 }
