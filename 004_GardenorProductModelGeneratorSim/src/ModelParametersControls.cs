@@ -44,10 +44,10 @@ namespace Gardenor.ProductModelGeneratorSimplified
                     {
                         continue;
                     }
-                    int remainder = tool.keyCount % 16;
+                    int remainder = tool.keyCount % ParameterModelDefinition.VirtualKeyCount;
                     // Ceiling division by 16, e.g. 33 keys give 2 + 1 = 3 groups. A keyCount of 0
                     // gives no groups and adds nothing.
-                    int group = tool.keyCount / 16 + (remainder == 0 ? 0 : 1);
+                    int group = tool.keyCount / ParameterModelDefinition.VirtualKeyCount + (remainder == 0 ? 0 : 1);
                     VirtualKeyParameter[] vkps = new VirtualKeyParameter[group];
                     for (int i = 0; i < group; i++)
                     {
@@ -60,39 +60,39 @@ namespace Gardenor.ProductModelGeneratorSimplified
                         switch (tool.pos)
                         {
                             case ToolbarPosition.Left:
-                                vkps[i].Position.X = tool.margin.Left + tool.offsetX * 16f * i;
-                                vkps[i].Position.Y = tool.margin.Top + tool.offsetY * 16f * i;
+                                vkps[i].Position.X = tool.margin.Left + tool.offsetX * ParameterModelDefinition.VirtualKeyCount * i;
+                                vkps[i].Position.Y = tool.margin.Top + tool.offsetY * ParameterModelDefinition.VirtualKeyCount * i;
                                 break;
                             case ToolbarPosition.Right:
                                 // On the right edge every group gets the same X, because X is
                                 // measured back from the open-area width; only Y steps per group.
                                 vkps[i].Position.X = (Single)this.OAWidthEasyEditNumericUpDown.Value - tool.margin.Right - tool.sizeWidth;
-                                vkps[i].Position.Y = tool.margin.Top + tool.offsetY * 16f * i;
+                                vkps[i].Position.Y = tool.margin.Top + tool.offsetY * ParameterModelDefinition.VirtualKeyCount * i;
                                 break;
                             case ToolbarPosition.Bottom:
                                 // The whole key row, (keyCount - 1) pitches plus one key width, is
                                 // centered in the open-area width. Later groups step on by 16
                                 // pitches.
                                 Single startX = ((Single)this.OAWidthEasyEditNumericUpDown.Value - (tool.offsetX * (tool.keyCount - 1) + tool.sizeWidth)) / 2.0f;
-                                vkps[i].Position.X = startX + tool.offsetX * 16f * i;
+                                vkps[i].Position.X = startX + tool.offsetX * ParameterModelDefinition.VirtualKeyCount * i;
                                 vkps[i].Position.Y = (Single)this.OAHeightEasyEditNumericUpDown.Value - tool.margin.Bottom - tool.sizeHeight;
                                 break;
                         }
 						// Each group holds up to 16 keys; only the last group takes the remainder.
 						// Example: 20 keys give 2 groups, the first with 16 keys and the second
 						// with 4; 32 keys give 2 groups of 16 each.
-						vkps[i].KeyCount = (group - i) == 1 ? (byte)(remainder == 0 ? 16 : remainder) : (byte)16;
+						vkps[i].KeyCount = (group - i) == 1 ? (byte)(remainder == 0 ? ParameterModelDefinition.VirtualKeyCount : remainder) : (byte)ParameterModelDefinition.VirtualKeyCount;
                         Int32 index = 0;
                         for (index = 0; index < vkps[i].KeyCount; index++)
                         {
                             // Key values run on across groups from firestKeyValue, so group i
                             // starts 16*i past it. The byte cast wraps if the sum passes 255, and
                             // the high bit is then set by VALID_MASK.
-                            vkps[i].Keys[index] = (byte)(tool.firestKeyValue + index + 16 * i);
+                            vkps[i].Keys[index] = (byte)(tool.firestKeyValue + index + ParameterModelDefinition.VirtualKeyCount * i);
                             vkps[i].Keys[index] |= VALID_MASK;
                         }
                         // Unused key slots in a group are zeroed, so they never carry VALID_MASK.
-                        for (index = vkps[i].KeyCount; index < 16; index++)
+                        for (index = vkps[i].KeyCount; index < ParameterModelDefinition.VirtualKeyCount; index++)
                         {
                             vkps[i].Keys[index] = 0;
                         }
@@ -124,7 +124,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
                 SetActiveArea(ref sp);
                 SetCameraAttribute(sp.CameraAttribute);
                 // Only two-camera products get the bottom-margin adjustment.
-                if (productParam.CameraCount != 2)
+                if (productParam.CameraCount != CameraCountDefinition.CameraCount2)
                 {
                     return sp;
                 }
@@ -149,7 +149,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
                 // Only two- and four-camera products have a CCB status; any other count returns
                 // null, so callers must check for it.
                 int i = this.productParam.CameraCount;
-                if (i == 2 || i == 4)
+                if (i == CameraCountDefinition.CameraCount2 || i == CameraCountDefinition.CameraCount4)
                 {
                     CcbStatus cs = CcbStatus.Default;
                     cs.LedPwm = new LedPwm { Frequence = this.productParam.Frequence, Period = this.productParam.Period };
@@ -240,14 +240,14 @@ namespace Gardenor.ProductModelGeneratorSimplified
                     // the opposite side. The high limit is straight down, pi/2.
                     cameraAttribute[0].LowRadian = (Single)Math.Atan((productParam.ReflectorOffset - productParam.CameraOffsetY) / (oawidth - productParam.CameraOffsetX));
                     cameraAttribute[0].HighRadian = (Single)(Math.PI * 0.5);
-                    cameraAttribute[0].RadianOffsetExpressedInRound = (Single)0.125;// 45
+                    cameraAttribute[0].RadianOffsetExpressedInRound = 0.125f;// 45
                     cameraAttribute[1].Position.X = oawidth - productParam.CameraOffsetX;
                     cameraAttribute[1].Position.Y = productParam.CameraOffsetY;
                     cameraAttribute[1].IsPositive = 1;
                     cameraAttribute[1].LowRadian = (Single)(Math.PI * 0.5);
                     // This mirrors the left camera's limit about pi/2.
                     cameraAttribute[1].HighRadian = (Single)(Math.PI - Math.Atan((productParam.ReflectorOffset - productParam.CameraOffsetY) / (oawidth - productParam.CameraOffsetX)));
-                    cameraAttribute[1].RadianOffsetExpressedInRound = (Single)0.375;// 135
+                    cameraAttribute[1].RadianOffsetExpressedInRound = 0.375f;// 135
                     cameraAttribute[2] = CameraAttribute.Default;
                     cameraAttribute[3] = CameraAttribute.Default;
                     break;
@@ -257,13 +257,13 @@ namespace Gardenor.ProductModelGeneratorSimplified
                     cameraAttribute[0].IsPositive = 1;
                     cameraAttribute[0].LowRadian = (Single)(Math.PI * 0.5);
                     cameraAttribute[0].HighRadian = (Single)(Math.PI - Math.Atan((productParam.ReflectorOffset - productParam.CameraOffsetY) / (oawidth - productParam.CameraOffsetX)));
-                    cameraAttribute[0].RadianOffsetExpressedInRound = (Single)0.375;// 135
+                    cameraAttribute[0].RadianOffsetExpressedInRound = 0.375f;// 135
                     cameraAttribute[1].Position.X = productParam.CameraOffsetX;
                     cameraAttribute[1].Position.Y = productParam.CameraOffsetY;
                     cameraAttribute[1].IsPositive = 1;
                     cameraAttribute[1].LowRadian = (Single)(Math.Atan((productParam.ReflectorOffset - productParam.CameraOffsetY) / (oawidth - productParam.CameraOffsetX)));
                     cameraAttribute[1].HighRadian = (Single)(Math.PI * 0.5);
-                    cameraAttribute[1].RadianOffsetExpressedInRound = (Single)0.125;// 45
+                    cameraAttribute[1].RadianOffsetExpressedInRound = 0.125f;// 45
                     cameraAttribute[2] = CameraAttribute.Default;
                     cameraAttribute[3] = CameraAttribute.Default;
                     break;
@@ -279,23 +279,23 @@ namespace Gardenor.ProductModelGeneratorSimplified
             }
         }
 
-        private void GetFcbPosition(CcbPosition ccbPosition, out FcbPosition[] fcbPosititon)
+        private void GetFcbPosition(CcbPosition ccbPosition, out FcbPosition[] fcbPosition)
         {
-            fcbPosititon = new FcbPosition[4];
-            FcbPosition defaultCcbPosition = productParam.FcbPosition[0];
+            fcbPosition = new FcbPosition[ParameterModelDefinition.FcbPositionCount];
+            FcbPosition defaultFcbPosition = productParam.FcbPosition[0];
             switch (ccbPosition)
             {
                 case CcbPosition.TopLeft:
-                    fcbPosititon[0] = FcbPosition.TopLeft;
+                    fcbPosition[0] = FcbPosition.TopLeft;
                     break;
                 case CcbPosition.TopRight:
-                    fcbPosititon[0] = FcbPosition.TopRight;
+                    fcbPosition[0] = FcbPosition.TopRight;
                     break;
                 case CcbPosition.BottomLeft:
-                    fcbPosititon[0] = FcbPosition.BottomLeft;
+                    fcbPosition[0] = FcbPosition.BottomLeft;
                     break;
                 case CcbPosition.BottomRight:
-                    fcbPosititon[0] = FcbPosition.BottomRight;
+                    fcbPosition[0] = FcbPosition.BottomRight;
                     break;
                 case CcbPosition.Invalid:
                     break;
@@ -305,12 +305,12 @@ namespace Gardenor.ProductModelGeneratorSimplified
             // The chosen CCB corner rotates the product's default FCB layout. Every other camera
             // is shifted by the same index step, modulo 4. This assumes FcbPosition values 0 to 3
             // run round the corners in order.
-            int difInIndex = (int)fcbPosititon[0] - (int)defaultCcbPosition;
+            int difInIndex = (int)fcbPosition[0] - (int)defaultFcbPosition;
             // Slot 0 is set from the CCB choice above. With CcbPosition.Invalid it stays at the
             // enum's zero value.
             for (int i = 1; i < productParam.FcbPosition.Length; ++i)
             {
-                fcbPosititon[i] = (FcbPosition)(((int)productParam.FcbPosition[i] + difInIndex + 4) % 4);
+                fcbPosition[i] = (FcbPosition)(((int)productParam.FcbPosition[i] + difInIndex + ParameterModelDefinition.FcbPositionCount) % ParameterModelDefinition.FcbPositionCount);
             }
         }
 
@@ -319,19 +319,19 @@ namespace Gardenor.ProductModelGeneratorSimplified
             Single oawidth = (Single)this.OAWidthEasyEditNumericUpDown.Value;
             Single oaheight = (Single)this.OAHeightEasyEditNumericUpDown.Value;
             CcbPosition ccbPosition = GetCcbPosition();
-            FcbPosition[] fcbPosititon = null;
-            GetFcbPosition(ccbPosition, out fcbPosititon);
+            FcbPosition[] fcbPosition;
+            GetFcbPosition(ccbPosition, out fcbPosition);
             Double reflectorOffset = productParam.ReflectorOffset;
-            // The loop indexes fcbPosititon, which has 4 entries, and cameraAttribute, so
+            // The loop indexes fcbPosition, which has 4 entries, and cameraAttribute, so
             // CameraCount must not exceed either length.
             for (int i = 0; i < this.productParam.CameraCount; i++)
             {
                 // Each corner is a quarter turn, with an eighth turn added to point at the
                 // diagonal. Example: index 1 gives 0.25 + 0.125 = 0.375 round, i.e. 135 degrees.
-                cameraAttribute[i].RadianOffsetExpressedInRound = (Single)fcbPosititon[i] * 0.25f + 0.125f;
+                cameraAttribute[i].RadianOffsetExpressedInRound = (Single)fcbPosition[i] * 0.25f + 0.125f;
                 cameraAttribute[i].IsPositive = 1;
                 Double deltaX, tan1, tan2;
-                switch (fcbPosititon[i])
+                switch (fcbPosition[i])
                 {
                     case FcbPosition.TopLeft:
                         cameraAttribute[i].Position.X = productParam.CameraOffsetX;
@@ -346,16 +346,16 @@ namespace Gardenor.ProductModelGeneratorSimplified
                     case FcbPosition.TopRight:
                         cameraAttribute[i].Position.X = oawidth - productParam.CameraOffsetX;
                         cameraAttribute[i].Position.Y = productParam.CameraOffsetY;
-                        deltaX = (Double)oawidth - reflectorOffset - cameraAttribute[i].Position.X;
+                        deltaX = oawidth - reflectorOffset - cameraAttribute[i].Position.X;
                         tan1 = Math.Atan2(oaheight - cameraAttribute[i].Position.Y, deltaX);
-                        deltaX = (Double)0.0 - cameraAttribute[i].Position.X;
+                        deltaX = 0.0 - cameraAttribute[i].Position.X;
                         tan2 = Math.Atan2(reflectorOffset - cameraAttribute[i].Position.Y, deltaX);
                         break;
                     case FcbPosition.BottomLeft:
                         cameraAttribute[i].Position.X = productParam.CameraOffsetX;
                         cameraAttribute[i].Position.Y = oaheight - productParam.CameraOffsetY;
                         deltaX = reflectorOffset - cameraAttribute[i].Position.X;
-                        tan1 = Math.Atan2((Double)0.0 - cameraAttribute[i].Position.Y, deltaX);
+                        tan1 = Math.Atan2(0.0 - cameraAttribute[i].Position.Y, deltaX);
                         deltaX = (Double)oawidth - cameraAttribute[i].Position.X;
                         tan2 = Math.Atan2(oaheight - reflectorOffset - cameraAttribute[i].Position.Y, deltaX);
                         break;
@@ -364,7 +364,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
                         cameraAttribute[i].Position.Y = oaheight - productParam.CameraOffsetY;
                         deltaX = 0.0 - cameraAttribute[i].Position.X;
                         tan1 = Math.Atan2(oaheight - reflectorOffset - cameraAttribute[i].Position.Y, deltaX);
-                        deltaX = (Double)oawidth - reflectorOffset - cameraAttribute[i].Position.X;
+                        deltaX = oawidth - reflectorOffset - cameraAttribute[i].Position.X;
                         tan2 = Math.Atan2(0.0 - cameraAttribute[i].Position.Y, deltaX);
                         break;
                     // With no known corner the camera gets the full circle, 0 to 2*pi.
@@ -394,10 +394,10 @@ namespace Gardenor.ProductModelGeneratorSimplified
         {
             switch (this.productParam.CameraCount)
             {
-                case 2:
+                case CameraCountDefinition.CameraCount2:
                     SetCamera2Attribute(cameraAttribute);
                     break;
-                case 4:
+                case CameraCountDefinition.CameraCount4:
                     SetCamera4Attribute(cameraAttribute);
                     break;
                 default:
