@@ -16,7 +16,7 @@ namespace Gardenor.ProductModelGeneratorSimplified {
         public int width;
         public int height;
 
-        // Cr√©ation de la matrice d'image
+        // Création de la matrice d'image
         public float LeftBorder; // en mm
         public float RightBorder; // en mm
         public float TopBorder; // en mm
@@ -36,11 +36,11 @@ namespace Gardenor.ProductModelGeneratorSimplified {
         /// <summary>
         /// The period is in microseconds, while Frequence is in hertz.
         /// </summary>
-        public ushort Period; // en Œºs
+        public ushort Period; // en µs
         // Eclairage blanc
         public float LedPwmSize;
         public ushort LedPwmValue; // milliamperes
-        // R√©flecteur
+        // Réflecteur
         public float ReflectorOffset; // en mm,
 
         public ToolbarModel[] ToolBars;
@@ -76,7 +76,7 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 
             // The copy always has exactly 16 toolbars. The source must hold at least 16 non-null
             // entries, or the loop throws.
-            this.ToolBars = new ToolbarModel[ 16 ];
+            this.ToolBars = new ToolbarModel[ ParameterModelDefinition.ToolBarCount ];
             for ( int i = 0; i < this.ToolBars.Length; i++ ) {
                 this.ToolBars[ i ] = ( ToolbarModel )source.ToolBars[ i ].Clone();
             }

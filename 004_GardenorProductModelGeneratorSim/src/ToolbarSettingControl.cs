@@ -206,7 +206,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
         {
             // The output always has 16 slots. Unused slots stay null, and items beyond 16 are
             // dropped.
-            ToolbarModel[] toolbars = new ToolbarModel[16];
+            ToolbarModel[] toolbars = new ToolbarModel[ParameterModelDefinition.ToolBarCount];
 
             int index = 0;
             byte keyBeginValue = 0;
