@@ -22,7 +22,7 @@ namespace Gardenor.Tests
         {
             using (var form = new ToolItemSettingForm())
             {
-                var keys = Get<KeyAssignControl[]>(form, "kac");
+                var keys = Get<KeyAssignControl[]>(form, "keyAssignControls");
                 Assert.Equal(16, keys.Length);
                 Assert.Equal(16, Get<FlowLayoutPanel>(form, "mainFlowLayoutPanel").Controls.OfType<KeyAssignControl>().Count());
 
@@ -114,7 +114,7 @@ namespace Gardenor.Tests
             {
                 using (var form = new ToolItemSettingForm())
                 {
-                    var keys = Get<KeyAssignControl[]>(form, "kac");
+                    var keys = Get<KeyAssignControl[]>(form, "keyAssignControls");
                     Set(form, "sizeWidthEasyEditNumericUpDown", 12);
                     keys[1].Value = 0x83;
                     // What Save writes: the controls as they stand.

@@ -10,7 +10,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
 {
     public partial class MainForm : BaseForm
     {
-        #region CONTANTS
+        #region CONSTANTS
 
         /// <summary>
         /// Length of the productSn
@@ -50,7 +50,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
 
                 // The device count is always derived from the screen's camera count and never
                 // entered separately.
-                p.DeviceCount = (int)p.ScreenParameter.CameraCount;
+                p.DeviceCount = p.ScreenParameter.CameraCount;
 
                 p.VirtualKeyParameterCollection = productParametersControl.VirtualKeyParameterCollection;
 

@@ -48,8 +48,6 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 		                                  Gardenor.Otd.KeyboardInvokerSetting source) {
 			for (var index = 0; index < destination.data.Length; index++)
 				this.SetKeyEvent(ref destination.data[index], source.data[index]);
-
-			return;
 		}
 
 		/// <summary>
@@ -126,8 +124,6 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 			// neither the caller's parameters nor the preview's stored copy.
 			screenParam.ValidArea.MaxX = 128;
 			screenParam.ValidArea.MaxY = 128;
-
-			return;
 		}
 
 		public string ActiveAreaLabelText {
@@ -149,8 +145,6 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 		public void ResetButtonKeyEvent(Otd.KeyboardInvokerSetting keyboardInvoker) {
 			for (var index = 0; index < this.virtualKeyGroups.Length; index++)
 				this.virtualKeyGroups[index].ResetVirtualKeyButton(keyboardInvoker);
-
-			return;
 		}
 
 		private void GetVirtualKeyButton(ref Otd.KeyboardInvokerSetting keyboardInvoker) {
@@ -163,20 +157,16 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 			float width = this.screenParam.ActiveArea.MaxX - this.screenParam.ActiveArea.MinX;
 			float height = this.screenParam.ActiveArea.MaxY - this.screenParam.ActiveArea.MinY;
 
-			var inchSizes = 0.0;
-
 			// Computes the diagonal in millimetres, converts it to inches, and rounds half up when
 			// cast to int. For example, 200 by 150 gives a 250 mm diagonal, 9.84 + 0.5, which
 			// becomes 10.
-			inchSizes =
-				Math.Sqrt((double) (width * width + height * height)) / 25.4f + 0.5f;
+			var inchSizes =
+				Math.Sqrt(width * width + height * height) / 25.4f + 0.5f;
 
 			this.activeAreaDefaultText = string.Format(this.PreviewStringProvider.ActiveAreaSize, (int) inchSizes,
 			                                           System.Environment.NewLine, Math.Abs(width),
 			                                           Math.Abs(height));
 			this.ActiveAreaLabelText = this.activeAreaDefaultText;
-
-			return;
 		}
 
 		private void drawActiveArea(SizeF screenSize) {
@@ -190,8 +180,6 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 				                                               this.screenParam.ActiveArea.MinX,
 				                                               this.screenParam.ActiveArea.MaxY -
 				                                               this.screenParam.ActiveArea.MinY));
-
-			return;
 		}
 
 
@@ -208,8 +196,6 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 			for (var index = 0; index < VK.ItemCount; index++)
 				this.virtualKeyGroups[index].SetVirtualKeyGroup(this, VK.Items[index], this.ratio,
 				                                                this.KeyboardInvokerInternal, this.isSetting);
-
-			return;
 		}
 
 
@@ -219,8 +205,6 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 			for (var index = 0; index < this.virtualKeyGroups.Length; index++) {
 				this.virtualKeyGroups[index].ClearKeyboardInvoker();
 			}
-
-			return;
 		}
 
 		private void loadButton_Click(object sender, EventArgs e) {

@@ -21,34 +21,34 @@ namespace Gardenor.ProductModelGeneratorSimplified
             public byte[] keys;
         }
 
-        private KeyAssignControl[] kac;
+        private KeyAssignControl[] keyAssignControls;
         private LocalValueType value;
 
         public ToolItemSettingForm()
         {
             InitializeComponent();
             this.value = new LocalValueType();
-            this.kac = null;
+            this.keyAssignControls = null;
             // The length of the key row comes from the MarshalAs SizeConst on VirtualKeyParameter.Keys,
             // so the row always matches the fixed interop size of that array. If the attribute is
-            // absent, kac stays null and the form shows no key controls.
-            System.Object[] mas = typeof(VirtualKeyParameter).GetField("Keys").GetCustomAttributes(typeof(System.Runtime.InteropServices.MarshalAsAttribute), false);
-            if ((null != mas) && (1 == mas.Length) && (null != mas[0]))
+            // absent, keyAssignControls stays null and the form shows no key controls.
+            System.Object[] marshalAsAttributes = typeof(VirtualKeyParameter).GetField("Keys").GetCustomAttributes(typeof(System.Runtime.InteropServices.MarshalAsAttribute), false);
+            if ((null != marshalAsAttributes) && (1 == marshalAsAttributes.Length) && (null != marshalAsAttributes[0]))
             {
-                this.kac = new KeyAssignControl[((System.Runtime.InteropServices.MarshalAsAttribute)mas[0]).SizeConst];
-                for (int i = 0; i < ((System.Runtime.InteropServices.MarshalAsAttribute)mas[0]).SizeConst; ++i)
+                this.keyAssignControls = new KeyAssignControl[((System.Runtime.InteropServices.MarshalAsAttribute)marshalAsAttributes[0]).SizeConst];
+                for (int i = 0; i < ((System.Runtime.InteropServices.MarshalAsAttribute)marshalAsAttributes[0]).SizeConst; ++i)
                 {
-                    this.kac[i] = new KeyAssignControl();
-                    this.kac[i].Margin = new System.Windows.Forms.Padding(1, 0, 1, 0);
+                    this.keyAssignControls[i] = new KeyAssignControl();
+                    this.keyAssignControls[i].Margin = new System.Windows.Forms.Padding(1, 0, 1, 0);
                     // The buttons are square, with a side equal to the panel height.
-                    this.kac[i].Size = new System.Drawing.Size(mainFlowLayoutPanel.Height, mainFlowLayoutPanel.Height);
+                    this.keyAssignControls[i].Size = new System.Drawing.Size(mainFlowLayoutPanel.Height, mainFlowLayoutPanel.Height);
                     // Changing any key, like changing any numeric field, ticks the Valid box.
-                    this.kac[i].ValueChanged += new EventHandler(toolItemSettingForm_ValueChanged);
+                    this.keyAssignControls[i].ValueChanged += new EventHandler(toolItemSettingForm_ValueChanged);
                 }
             }
-            if (null != kac)
+            if (null != keyAssignControls)
             {
-                mainFlowLayoutPanel.Controls.AddRange(kac);
+                mainFlowLayoutPanel.Controls.AddRange(keyAssignControls);
             }
         }
 
@@ -143,13 +143,13 @@ namespace Gardenor.ProductModelGeneratorSimplified
                 value.sizeHeight = sizeHeightEasyEditNumericUpDown.Value;
                 value.offsetX = offsetXEasyEditNumericUpDown.Value;
                 value.offsetY = offsetYEasyEditNumericUpDown.Value;
-                if (null != kac)
+                if (null != keyAssignControls)
                 {
-                    byte[] uiKeys = new byte[kac.Length];
+                    byte[] uiKeys = new byte[keyAssignControls.Length];
                     int c = 0;
-                    for (int i = 0; i < kac.Length; ++i)
+                    for (int i = 0; i < keyAssignControls.Length; ++i)
                     {
-                        uiKeys[i] = kac[i].Value;
+                        uiKeys[i] = keyAssignControls[i].Value;
                         if (KeyAssignControl.IsKeyValueValid(uiKeys[i]))
                         {
                             // c ends up one past the last valid key, so only trailing invalid
@@ -182,24 +182,24 @@ namespace Gardenor.ProductModelGeneratorSimplified
                 sizeHeightEasyEditNumericUpDown.Value = value.sizeHeight;
                 offsetXEasyEditNumericUpDown.Value = value.offsetX;
                 offsetYEasyEditNumericUpDown.Value = value.offsetY;
-                if (null != kac)
+                if (null != keyAssignControls)
                 {
                     int n = 0;
                     if (null != value.keys)
                     {
                         n = value.keys.Length;
                     }
-                    for (int i = 0; i < kac.Length; ++i)
+                    for (int i = 0; i < keyAssignControls.Length; ++i)
                     {
                         if (i < n)
                         {
-                            kac[i].Value = value.keys[i];
+                            keyAssignControls[i].Value = value.keys[i];
                         }
                         else
                         {
                             // Slots beyond the supplied keys are reset to 0, so no stale
                             // assignment remains.
-                            kac[i].Value = 0;
+                            keyAssignControls[i].Value = 0;
                         }
                     }
                 }
@@ -233,7 +233,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
             if (DialogResult.OK == saveFileDialog.ShowDialog())
             {
                 // This saves what the controls currently show, not the committed value.
-                XmlSerializeHelper.SaveToFile((object)ValueUI, saveFileDialog.FileName);
+                XmlSerializeHelper.SaveToFile(ValueUI, saveFileDialog.FileName);
             }
         }
 

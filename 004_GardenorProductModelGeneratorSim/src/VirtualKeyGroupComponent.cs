@@ -266,7 +266,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
                     b.MouseMove += new MouseEventHandler(VirtualKeyButtonMouseMove);
                     b.MouseLeave += (sender, e) =>
                     {
-                        ((Gardenor.ProductModelGeneratorSimplified.PreviewControl)this.parent).ActiveAreaLabelText = "";
+                        ((PreviewControl)this.parent).ActiveAreaLabelText = "";
                     };                  
                     buttons.Add(b);
                 }
@@ -282,9 +282,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
             {
                 // Colour is reset here too, unlike the out-of-range branch in the reset and set
                 // methods.
-                KeyEvent ke = KeyEvent.Default;
-
-                buttons[i].keyEvent = ke;
+                buttons[i].keyEvent = KeyEvent.Default;
                 buttons[i].BackColor = SystemColors.Control;
             }
         }
