@@ -37,10 +37,10 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 
 			// "0" is added apart from the loop because its event value 39 comes after "9" instead
 			// of before "1". Digits 1 to 9 get 30 to 38.
-			normalKeys.Add(string.Format("{0}", ((char) MAIN_NUMBER_KEY_BEGIN).ToString()), Pair.MakePair(39, 48));
+			normalKeys.Add(string.Format("{0}", ((char) MAIN_NUMBER_KEY_BEGIN).ToString()), Pair.MakePair(39, MAIN_NUMBER_KEY_BEGIN));
 			for (var index = 1; index < MAIN_NUMBER_KEY_COUNT; index++) {
 				normalKeys.Add(string.Format("{0}", ((char) (MAIN_NUMBER_KEY_BEGIN + index)).ToString()),
-				               Pair.MakePair((byte) (30 + index - 1), (byte) (48 + index)));
+				               Pair.MakePair((byte) (30 + index - 1), (byte) (MAIN_NUMBER_KEY_BEGIN + index)));
 			}
 
 			// NUMPAD0 is added on its own with event value 98. NUMPAD1 to NUMPAD9 get 89 to 97,
@@ -116,12 +116,12 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 			// 受け取った文字列を走査
 			foreach (var key in keyString) {
 				// modifierKeyかチェック
-				if (modifierKeys.ContainsKey((key))) {
+				if (modifierKeys.ContainsKey(key)) {
 					Pair vk;
 					if (modifierKeys.TryGetValue(key, out vk)) retval.modifier |= vk.KeyboardValue;
 				}
 				// 通常キー
-				else if (normalKeys.ContainsKey((key))) {
+				else if (normalKeys.ContainsKey(key)) {
 					Pair vk;
 					if (normalKeys.TryGetValue(key, out vk)) retval.keys[keyCount++] = vk.KeyboardValue;
 
@@ -165,13 +165,7 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 				}
 			}
 
-			// 返すバッファを作る
-			var retval = new string[keyStrings.Count];
-
-			// 移し変える
-			keyStrings.ToArray().CopyTo(retval, 0);
-
-			return retval;
+			return keyStrings.ToArray();
 		}
 	}
 }
