@@ -72,7 +72,7 @@ namespace Gardenor.ProductModelGeneratorSimplified
         }
 
         /// <summary>
-        /// Determine whether the specfied value is valid.
+        /// Determine whether the specified value is valid.
         /// </summary>
         /// <param name="keyValue">Value to be determined.</param>
         /// <returns>Return true if value is valid, otherwise return false.</returns>

@@ -6,7 +6,7 @@ namespace Gardenor.ProductModelGeneratorSimplified {
 	using Client.Assembler;
 
 	/// <summary>
-	/// Game Control coordinate => Real coordinate(pixel base).
+	/// Screen coordinate (camera unit scale) => control coordinate (pixel base).
 	/// </summary>
 	public class Ratio {
 		/// <summary>
